@@ -29,6 +29,7 @@ public class score_counter : MonoBehaviour {
                 // Distance grows by a fifth of speed per second, e.g. speed 10 for 1 second adds 2
                 // meters.
                 score += Time.deltaTime * horse.speed * 0.2f;
+                if (score > saves.lvl1_score) saves.lvl1_score = score;
             }
         }
         else

@@ -23,9 +23,9 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Menu_shows_the_saved_best_distance () {
-		PlayerPrefs.SetFloat("Hscore", 6.5f);
-		Assert.StartsWith("6.5 Meters |", Run("0 0")[2]);
+	public void Menu_shows_the_best_race_distance () {
+		Assert.StartsWith("6.0 Meters |", Run("10 3")[2]);
+		Assert.StartsWith("6.0 Meters |", Run("5 1")[2]);
 	}
 
 	[Theory]
